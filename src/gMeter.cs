@@ -193,6 +193,10 @@ namespace gMeter
             {
                 Angles.AngleY = Angles.AngleY - 360;
             }
+            else if (Angles.AngleY < -180)
+            {
+                Angles.AngleY = Angles.AngleY + 360;
+            }
 
             // Roll
             if (Angles.AngleX > 180)
@@ -224,10 +228,9 @@ namespace gMeter
             // Otherwise they keep their last values.
             if (gvXYZ > EarthXYZ)
             {
-                // This check bounds only the positive side, so the scaled bar value stays at or
-                // below AxisScale*100. Example: currentYZ 25 gives a bar value of 250 against a
-                // maximum of 300.
-                if (currentX <= (this.AxisScale * 10) && currentYZ <= (this.AxisScale * 10))
+                // This check keeps the scaled bar values within ±AxisScale*100. Example: currentYZ
+                // 25 gives a bar value of 250 against a maximum of 300.
+                if (Math.Abs(currentX) <= (this.AxisScale * 10) && currentYZ <= (this.AxisScale * 10))
                 {
                     // The sign of the forward reading comes from Z compared with the baseline. The
                     // magnitude always comes from the YZ difference, which can itself be negative.
