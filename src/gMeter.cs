@@ -173,12 +173,12 @@ namespace gMeter
         
         private void timer_Tick(object sender, EventArgs e)
         {
-            // GPS speed is multiplied by this factor before it is displayed.
+            // GPS speed comes in knots, and this factor gives miles an hour.
             double toMph = 1.15077845382964;
 
             if (gps.Opened && position != null)
             {
-                Speed.Text = "Speed :" + (position.Speed * toMph).ToString() + "Km/h";
+                Speed.Text = "Speed :" + (position.Speed * toMph).ToString() + "mph";
             }
 
             Angles = myGSensor.GetRawSensorData();
