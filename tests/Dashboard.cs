@@ -8,9 +8,8 @@ namespace gMeter.Tests
     using System.Reflection;
     using System.Runtime.ExceptionServices;
     using System.Threading;
-    using Timer = System.Windows.Forms.Timer;
     using System.Windows.Forms;
-    using Xunit;
+    using Timer = System.Windows.Forms.Timer;
 
     /// <summary>
     /// Starts the dashboard as Program does, on sensor readings and GPS fixes that the test writes,

@@ -11,10 +11,13 @@ namespace gMeter.Tests
     {
         private const string Device = "GPS stand-in\nServiceState: On\nDeviceState: On";
 
+        // A good fix: 5 satellites used of 9 in view, heading 100, speed 10 knots.
+        private const string Fix = "47.5 8.25 100 10 100 5 9 2026-08-01T09:00:00Z\n";
+
         [Fact]
         public void OpenAndCloseSwapTheButtonAndCloseClearsTheCaches()
         {
-            Dashboard.Run(null, "47.5 8.25 100 10 100 5 9 2026-08-01T09:00:00Z\n", dashboard =>
+            Dashboard.Run(null, Fix, dashboard =>
             {
                 dashboard.Tap(null);
                 dashboard.Tap("OpenCloseGPS");
@@ -34,7 +37,7 @@ namespace gMeter.Tests
         [Fact]
         public void AFixRebuildsTheStatusAndTheHeadingNamesItsSector()
         {
-            string fixes = "47.5 8.25 100 10 100 5 9 2026-08-01T09:00:00Z\n47.5 8.25 100 10 350 5 9 2026-08-01T09:00:00Z\n";
+            string fixes = Fix + "47.5 8.25 100 10 350 5 9 2026-08-01T09:00:00Z\n";
             Dashboard.Run(null, fixes, dashboard =>
             {
                 dashboard.Tap(null);
@@ -53,7 +56,7 @@ namespace gMeter.Tests
         [Fact]
         public void TheSpeedLabelShowsTheFixInMphWhileTheTimerRuns()
         {
-            Dashboard.Run(null, "47.5 8.25 100 10 100 5 9 2026-08-01T09:00:00Z\n", dashboard =>
+            Dashboard.Run(null, Fix, dashboard =>
             {
                 dashboard.Tap(null);
                 dashboard.Tap("OpenCloseGPS");
@@ -66,7 +69,7 @@ namespace gMeter.Tests
         [Fact]
         public void AFixWithThreeSatellitesLeavesThePanelAsItWas()
         {
-            string fixes = "47.5 8.25 100 10 100 5 9 2026-08-01T09:00:00Z\n47.6 8.25 100 20 100 3 9 2026-08-01T09:00:01Z\n";
+            string fixes = Fix + "47.6 8.25 100 20 100 3 9 2026-08-01T09:00:01Z\n";
             Dashboard.Run(null, fixes, dashboard =>
             {
                 dashboard.Tap(null);
