@@ -304,6 +304,8 @@ namespace gMeter
             if (gps.Opened)
             {
                 gps.Close();
+                status.Text = "";
+                OpenCloseGPS.Text = "Open GPS";
                 Speed.Text = "Speed : (open GPS first)";
             }
 

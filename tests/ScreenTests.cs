@@ -56,7 +56,7 @@ namespace gMeter.Tests
                 dashboard.Tap("OpenCloseGPS");
                 dashboard.Tap("pictureBox4");
                 Assert.Equal("Speed : (open GPS first)", dashboard.Text("Speed"));
-                // A closed GPS sends no more fixes, so the panel keeps the device's lines alone.
+                // A closed GPS sends no more fixes, so the panel stays as icon 4 left it.
                 string status = dashboard.Text("status");
                 dashboard.Pump(() => false, 1500);
                 Assert.Equal(status, dashboard.Text("status"));
