@@ -328,13 +328,13 @@ namespace gMeter
         {
             if (MessageBox.Show("Would you like to Exit?", "gMeter", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
             {
-                // DestroySensors ends by disposing this form, and only then is the GPS closed and
-                // Close called.
-                DestroySensors();
+                // The GPS is closed first, so no fix can reach the form that DestroySensors
+                // disposes.
                 if (gps.Opened)
                 {
                     gps.Close();
                 }
+                DestroySensors();
                 this.Close();
             }
         }
