@@ -273,8 +273,10 @@ namespace gMeter
                 }
                 else
                 {
-                    // The message box is modal and appears on every tick that exceeds the range.
+                    // The timer waits while the modal box is up, so ticks don't stack more boxes.
+                    timer.Enabled = false;
                     MessageBox.Show("Increase the Axis Scale!", "gMeter", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    timer.Enabled = true;
                 }
             }
 
