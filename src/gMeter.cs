@@ -463,7 +463,7 @@ namespace gMeter
             panel1.Enabled = true;
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnMainPanelOK_Click(object sender, EventArgs e)
         {
             panel1.Visible = false;
             panel1.Enabled = false;
@@ -662,7 +662,7 @@ namespace gMeter
             this.btnMainPanelOK.Size = new System.Drawing.Size(102, 24);
             this.btnMainPanelOK.TabIndex = 9;
             this.btnMainPanelOK.Text = "OK";
-            this.btnMainPanelOK.Click += new System.EventHandler(this.button1_Click);
+            this.btnMainPanelOK.Click += new System.EventHandler(this.btnMainPanelOK_Click);
             //
             // labelFR
             //
