@@ -222,7 +222,7 @@ namespace gMeter
             currentX = (float)(v.X - EarthG.X);
             currentY = (float)(v.Y - EarthG.Y);
             currentZ = (float)(v.Z - EarthG.Z);
-            this.currentYZ = (float)(this.gvYZ - this.EarthYZ);
+            this.currentYZ = this.gvYZ - this.EarthYZ;
 
             // Bars, labels and peaks change only while the total magnitude exceeds the baseline.
             // Otherwise they keep their last values.
@@ -244,7 +244,7 @@ namespace gMeter
                         // different scale from the label's /10 shown above. Example: 12.34 is
                         // stored as 1.234.
                         if ((currentYZ / 10) > fgMaxAcc)
-                            fgMaxAcc = (float)(currentYZ / 10);
+                            fgMaxAcc = currentYZ / 10;
                     }
 
                     if (v.Z < EarthG.Z)
@@ -252,7 +252,7 @@ namespace gMeter
                         trackBarForward.Value = -(int)(currentYZ * 10);
                         labelForwardValue.Text = (Math.Round(-currentYZ * 10) / 100).ToString();
                         if ((currentYZ / 10) > fgMaxBrk)
-                            fgMaxBrk = (float)((currentYZ / 10));
+                            fgMaxBrk = currentYZ / 10;
                     }
 
 
@@ -261,14 +261,14 @@ namespace gMeter
                     // Left and right peaks are tracked by sign, and the labels below show their
                     // absolute values.
                     if ((currentX / 10) < lgMaxL)
-                        lgMaxL = (float)(currentX / 10);
+                        lgMaxL = currentX / 10;
                     if ((currentX / 10) > lgMaxR)
-                        lgMaxR = (float)(currentX / 10);
+                        lgMaxR = currentX / 10;
                     
-                    this.labelAccMax.Text = "Acc " + (Math.Abs(fgMaxAcc)).ToString();
-                    this.labelBrkMax.Text = "Brk " + (Math.Abs(fgMaxBrk)).ToString();
-                    this.labelLMax.Text = "Left " + (Math.Abs(lgMaxL)).ToString();
-                    this.labelRMax.Text = "Right " + (Math.Abs(lgMaxR)).ToString();
+                    this.labelAccMax.Text = "Acc " + Math.Abs(fgMaxAcc).ToString();
+                    this.labelBrkMax.Text = "Brk " + Math.Abs(fgMaxBrk).ToString();
+                    this.labelLMax.Text = "Left " + Math.Abs(lgMaxL).ToString();
+                    this.labelRMax.Text = "Right " + Math.Abs(lgMaxR).ToString();
 
                 }
                 else
@@ -279,8 +279,6 @@ namespace gMeter
                     timer.Enabled = true;
                 }
             }
-
-            return;
         }
 
         private void pictureBox1_Click(object sender, EventArgs e)
@@ -398,7 +396,7 @@ namespace gMeter
                             }
                             if (position.SatellitesInSolutionValid && position.SatellitesInViewValid && position.SatelliteCountValid)
                             {
-                                newStatus += "\nSatellite Count:\t" + (position.GetSatellitesInSolution().Length) + "/" + position.GetSatellitesInView().Length + " (" + position.SatelliteCount + ")";
+                                newStatus += "\nSatellite Count:\t" + position.GetSatellitesInSolution().Length + "/" + position.GetSatellitesInView().Length + " (" + position.SatelliteCount + ")";
                             }
                             if (position.HeadingValid)
                             {
