@@ -212,8 +212,7 @@ namespace gMeter
             angleFR.Value = Angles.AngleY;
             angleLR.Value = Angles.AngleX;
 
-            GVector v;
-            v = myGSensor.GetGVector();
+            GVector v = myGSensor.GetGVector();
 
             this.gvYZ = (float)System.Math.Sqrt(v.Y * v.Y + v.Z * v.Z);
             this.gvXYZ = (float)System.Math.Sqrt(v.X * v.X + v.Y * v.Y + v.Z * v.Z);
@@ -283,20 +282,17 @@ namespace gMeter
 
         private void pictureBox1_Click(object sender, EventArgs e)
         {
-            Form Form1 = new Form1();
-            Form1.Show();
+            new Form1().Show();
         }
 
         private void pictureBox2_Click(object sender, EventArgs e)
         {
-            Form Form2 = new Form2();
-            Form2.Show();
+            new Form2().Show();
         }
 
         private void pictureBox3_Click(object sender, EventArgs e)
         {
-            Form Form3 = new Form3();
-            Form3.Show();
+            new Form3().Show();
         }
 
         private void pictureBox4_Click(object sender, EventArgs e)
@@ -313,14 +309,12 @@ namespace gMeter
             // other screen is opened.
             device = null;
             position = null;
-            Form Form4 = new Form4();
-            Form4.Show();
+            new Form4().Show();
         }
 
         private void pictureBox5_Click(object sender, EventArgs e)
         {
-            Form Form5 = new Form5();
-            Form5.Show();
+            new Form5().Show();
 
         }
 
