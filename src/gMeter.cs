@@ -364,7 +364,7 @@ namespace gMeter
                     float arrow = 45;
                     string[] directionArrow = { " N", " NE", " E", " SE", " S", " SW", " W", " NW", " N" };
                     double toMph = 1.15077845382964;
-                    double toFtinMetric = 3.28083989501312;
+                    double toFeet = 3.28083989501312;
                     if (gps.Opened)
                     {
                         string newStatus = "";
@@ -386,7 +386,7 @@ namespace gMeter
                             }
                             if (position.SeaLevelAltitudeValid)
                             {
-                                newStatus += "\nAbove Sea Level:\t" + (position.SeaLevelAltitude * toFtinMetric).ToString();
+                                newStatus += "\nAbove Sea Level:\t" + (position.SeaLevelAltitude * toFeet).ToString();
                             }
                             if (position.SatellitesInSolutionValid && position.SatellitesInViewValid && position.SatelliteCountValid)
                             {
