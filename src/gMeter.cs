@@ -239,9 +239,8 @@ namespace gMeter
                         // This rounds to a tenth of the raw unit, then divides by 100. Example:
                         // currentYZ 12.34 gives 123, which is shown as 1.23.
                         labelForwardValue.Text = (Math.Round(currentYZ * 10) / 100).ToString();
-                        // The acceleration and braking peaks are stored as currentYZ/10, a
-                        // different scale from the label's /10 shown above. Example: 12.34 is
-                        // stored as 1.234.
+                        // The acceleration and braking peaks are stored as currentYZ/10, the
+                        // label's scale above but not rounded. Example: 12.34 is stored as 1.234.
                         if ((currentYZ / 10) > fgMaxAcc)
                             fgMaxAcc = currentYZ / 10;
                     }
