@@ -93,8 +93,7 @@ namespace gMeter.Tests
 
         /// <summary>
         /// From now on, answers every message box with the named button, and lists the messages
-        /// asked. Mono's
-        /// message box draws its text, so it is read from the box's own field.
+        /// asked. Mono's message box draws its text, so it is read from the box's own field.
         /// </summary>
         public List<string> Answer(string button)
         {
